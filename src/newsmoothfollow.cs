@@ -162,6 +162,7 @@ public class newsmoothfollow : MonoBehaviour {
 			script = GetComponent<newsmoothfollow>();
 			script.enabled = false;
 			StartCoroutine(waitforslow(2.0f));
+			return;
 		}
 
 		if(JControlledCar.levelfail)	

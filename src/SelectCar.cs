@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SelectCar : MonoBehaviour
+{
+	public static int clickCount;
+}
