@@ -97,10 +97,10 @@ public class JobTests : GameTest
 		Assert.True(Find("timerpatch").activeSelf);
 
 		var camera = Find("Main Camera").transform;
-		float before = Vector3.Distance(camera.position, Position("CubeCamara"));
+		float before = (camera.position - Position("CubeCamara")).magnitude;
 		Run("frames 30");
-		Assert.True(Vector3.Distance(camera.position, Position("CubeCamara")) < before / 2);
-		Assert.True(Vector3.Distance(camera.forward, (Position("truck") - camera.position).normalized) < 1e-3f);
+		Assert.True((camera.position - Position("CubeCamara")).magnitude < before / 2);
+		Assert.True((camera.forward - (Position("truck") - camera.position).normalized).magnitude < 1e-3f);
 	}
 
 	[Fact]
