@@ -14,7 +14,7 @@ namespace UnityEngine
 	public class Object
 	{
 		public virtual string name { get; set; }
-		internal bool destroyed;
+		internal virtual bool destroyed { get; set; }
 
 		/// <summary>False for null and for objects of a scene that has been left.</summary>
 		public static implicit operator bool(Object o) => (object)o != null && !o.destroyed;
@@ -94,6 +94,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
+		internal override bool destroyed => gameObject.destroyed;
 		public Rigidbody rigidbody => gameObject.rigidbody;
 		public AudioSource audio => gameObject.audio;
 		public GUITexture guiTexture => gameObject.guiTexture;
@@ -248,11 +249,7 @@ namespace UnityEngine
 			frame++;
 			if (pending != null)
 			{
-				foreach (var o in objects)
-				{
-					o.destroyed = true;
-					foreach (var c in o.components) c.destroyed = true;
-				}
+				foreach (var o in objects) o.destroyed = true;
 				objects.Clear();
 				Application.loadedLevelName = builders.Keys.First(k => k.Equals(pending, StringComparison.OrdinalIgnoreCase));
 				pending = null;
