@@ -113,8 +113,9 @@ public class pausescreen : MonoBehaviour {
 			Time.timeScale=1.0f;
 
 
-			// Only time and gamepause are reset here; the pause screen stays shown and ispaused is
-			// not cleared.
+			newplayerbtns.gameObject.SetActive(true);
+			gameObject.SetActive(false);
+			JControlledCar.ispaused =false;
 			mgamesclicked = true;
 			PromiseAdsManager.Instance.ShowMoreGamesNew();
 		}

@@ -165,7 +165,7 @@ public class JobTests : GameTest
 		var truck = Find("truck3(Clone)");
 		selectlevel.goodscount = 0;
 		selectlevel.kkmaxtime = 1;
-		Run("click resetBtn");
+		Run("activate pausescreen on", "click resetBtn");
 		Assert.Equal("LEVEL2", Scene);
 		Assert.False(truck);
 		Assert.Equal(selectlevel.maxgoods[1], selectlevel.goodscount);
