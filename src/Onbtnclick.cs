@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 public class Onbtnclick : MonoBehaviour
 {
 	private int nextlevel;
@@ -10,7 +9,6 @@ public class Onbtnclick : MonoBehaviour
 		// Read once per scene; each nextbtn click adds one to it.
 		nextlevel=JControlledCar.currentlevel;
 	}
-	static Dictionary<string,int> al;
 	
 	/// <summary>
 	/// Dispatches on the clicked object's name, so renaming a button in the scene disconnects it
