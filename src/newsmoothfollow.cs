@@ -272,7 +272,7 @@ public class newsmoothfollow : MonoBehaviour {
 		string maxnumgoods = maxnumgoodss.ToString();
 		string minnumgoods = minnumgoodss.ToString();
 
-		GUI.Label(new Rect(Screen.width/2.04f,(float)(Screen.height/22),Screen.width/3,Screen.height/2), timstring , myStyle);
+		GUI.Label(new Rect(Screen.width/2.04f,Screen.height/22,Screen.width/3,Screen.height/2), timstring , myStyle);
 		
 
 		GUI.Label(new Rect(Screen.width/10.05f,Screen.height/25f,200,100), "Goods: "+minnumgoods+" / "+maxnumgoods , myStyle);
